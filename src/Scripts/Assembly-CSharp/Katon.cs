@@ -1,0 +1,59 @@
+using UnityEngine;
+
+public class Katon : MonoBehaviour {
+
+	public AudioSource blockSuriken;
+	public Animator animatorController;
+
+	public bool isFinish;
+
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+		if (isFinish)
+		{
+			return;
+		}
+		var atteckedTrigger = other.gameObject.GetComponent<AttackedTrigger>();
+		if (!atteckedTrigger)
+        {
+			if (other.tag == "Suriken")
+			{
+				blockSuriken.Play();
+				Destroy(other.gameObject);
+			}
+            return;
+        }
+        atteckedTrigger.enemy.API_Die();
+    }
+
+	private void _SetKatonAnimation()
+	{
+		animatorController.SetBool("IsStart", false);
+		animatorController.SetBool("IsKaton", true);
+		animatorController.SetBool("IsFinish", false);
+	}
+
+	private void _SwitchOff()
+	{
+		gameObject.SetActive(false);
+	}
+
+	public void API_Finish()
+	{
+		isFinish = true;
+		animatorController.SetBool("IsStart", false);
+		animatorController.SetBool("IsKaton", false);
+		animatorController.SetBool("IsFinish", true);
+		Invoke("_SwitchOff", 0.857f);
+	}
+
+	public void API_SwtchOn()
+	{
+		gameObject.SetActive(true);
+		isFinish = false;
+		animatorController.SetBool("IsStart", true);
+		animatorController.SetBool("IsKaton", false);
+		animatorController.SetBool("IsFinish", false);
+		Invoke("_SetKatonAnimation", 0.857f);
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class TriggerForFox : MonoBehaviour {
+
+    public Transform target;
+    public Enemy enemy;
+
+}
