@@ -1,0 +1,7 @@
+/// <summary>
+/// Сцена (экран) игры
+/// </summary>
+public enum CurrentScene
+{
+    BEGIN, MENU, GAME
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Кнопки в игре
+/// </summary>
+public class UserInterface : MonoBehaviour
+{
+    public static bool isRestart; //Перезапуск сразу в игру
+
+    public CharacterController characterController;
+
+    /// <summary>
+    /// Нажали прыжок: на земле прыжок, в воздухе сальто
+    /// </summary>
+    public void Action_JumpDown()
+    {
+        if (characterController.isGrounded)
+            characterController.API_Jump(true);
+        else
+            characterController.API_JumpSalto();
+    }
+
+    /// <summary>
+    /// Отпустили прыжок
+    /// </summary>
+    public void Action_JumpUp()
+    {
+        characterController.API_Jump(false);
+    }
+
+    public void Action_Shot()
+    {
+        characterController.API_Shot();
+    }
+
+    /// <summary>
+    /// Удар Сакуры (третий скилл)
+    /// </summary>
+    public void Action_ShotSakura()
+    {
+        characterController.API_Shot();
+    }
+
+    /// <summary>
+    /// Заново
+    /// </summary>
+    public void Action_Retry()
+    {
+        isRestart = true;
+        StaticReseter.ResetAll();
+        SceneManager.LoadScene("Game");
+    }
+}

@@ -1,0 +1,8 @@
+public static class Global
+{
+  // DataSaver.SelectedCharacter
+  public enum Characters
+  {
+    Naruto, Sakura, Sasuke, Kakashi
+  }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BlackHoleRenderer : MonoBehaviour {
+
+	public void Off()
+	{
+		gameObject.SetActive(false);
+	}
+}
