@@ -26,5 +26,11 @@ namespace _Ads
         }
 
         public void TryToShowLargeBanner() { }
+
+        internal void Reset()
+        {
+            onVideoFinished = null;
+            _isVideoReady = false;
+        }
     }
 }

@@ -9,6 +9,7 @@ public class LocalizerMonoBehavior : MonoBehaviour {
 	textDoYouWantTwice, textYes2, textNo2, textScore, textKills, textYourBest,
 	textRetry, textHome, textNoCharka, textSettings, textRate, textTutorial, textNoInternet,
 	textNoInternet2, textLanguage, textCongratulation, textSelectLanguage;
+	public Menu menu;
 	
 	void Awake() {
 		_Localize();
@@ -17,6 +18,13 @@ public class LocalizerMonoBehavior : MonoBehaviour {
 	public void Localize()
 	{
 		_Localize();
+	}
+
+	public void Action_ChangeLanguage()
+	{
+		DataSaver.Language = (DataSaver.Language + 1) % Localizer.countLanguages;
+		Localize();
+		menu.API_ReinitCharacters();
 	}
 
 	void _Localize() {

@@ -38,5 +38,6 @@ public class CharacterStyle : MonoBehaviour
 
   private void _ChangeStyle()
   {
+    _sprite.sprite = sprites[_selectedCharacter];
   }
 }
