@@ -17,8 +17,7 @@ public static class Program
 
     public static int Main()
     {
-        Start();
-        foreach (var line in Look())
+        foreach (var line in Start())
             Console.WriteLine(line);
         string input;
         while (!Engine.isQuit && (input = Console.ReadLine()) != null)
@@ -27,12 +26,14 @@ public static class Program
         return 0;
     }
 
-    public static void Start()
+    // Loads "Game"; returns what the screen shows.
+    public static List<string> Start()
     {
         Scene.Register();
         Engine.LoadScene("Game");
         _shownTexts.Clear();
         _switches.Clear();
+        return Look();
     }
 
     // Runs one typed line; returns what the screen changed.
