@@ -215,6 +215,8 @@ public static class Scene
         begin.spriteCanvas.color = new Color(1, 1, 1, 0);
 
         FillBlanks();
+        foreach (var cc in characters)
+            cc.imageBlood.color = cc.imageBlood2.color = new Color(1, 0, 0, 0);
     }
 
     // An enemy prefab: its triggers, its skills' objects, and for Enemy6/Enemy8 a suriken.

@@ -148,6 +148,10 @@ public class Suriken2 : MonoBehaviour {
 		GetComponent <Rigidbody2D>().AddForce(_direction.normalized * _shiftingSpeed * Time.deltaTime);
 	}
 
+	void _DestroyInBH() {
+		Destroy (gameObject);
+	}
+
     void OnBecameInvisible()
     {
         Destroy(gameObject);

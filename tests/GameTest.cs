@@ -39,9 +39,49 @@ public abstract class GameTest : IDisposable
         Do("wait 3", "Begin.Action_Play", "wait 0.5");
     }
 
+    // A saved game that owns every character, has seen the tutorial and plays this one; then Play.
+    protected List<string> StartRun(int character = 0, float hp = 0, float chakra = 0)
+    {
+        DataSaver.IsTutorialShowed = true;
+        DataSaver.SelectedCharacter = character;
+        DataSaver.IsAllowSakura = DataSaver.IsAllowSasuke = DataSaver.IsAllowKakashi = true;
+        if (hp > 0)
+            DataSaver.NarutoHP = DataSaver.SakuraHP = DataSaver.SasukeHP = DataSaver.KakashiHP = hp;
+        if (chakra > 0)
+            DataSaver.NarutoChakraVolume = DataSaver.SakuraChakraVolume = DataSaver.SasukeChakraVolume = DataSaver.KakashiChakraVolume = chakra;
+        EnterMenu();
+        return Do("Menu.Action_Play", "wait 0.1");
+    }
+
+    // Plays that long frame by frame; returns all that the screen showed meanwhile.
+    protected List<string> Play(float seconds)
+    {
+        return WaitFor(() => false, seconds, false);
+    }
+
+    // Runs frames until the condition holds (at most that long); returns what the screen showed.
+    protected List<string> WaitFor(Func<bool> condition, float seconds = 60, bool mustHold = true)
+    {
+        var seen = new List<string>();
+        for (int i = 0; i < (int)Math.Round(seconds * 30) && !condition(); i++)
+            seen.AddRange(Program.Execute("wait 0.0334"));
+        Assert.True(!mustHold || condition(), "waited " + seconds + " s");
+        return seen;
+    }
+
+    protected static IEnumerable<Enemy> Enemies()
+    {
+        return Engine.SceneComponents<Enemy>().Where(e => e.gameObject.activeInHierarchy);
+    }
+
+    protected static bool EnemyIn(float from, float to)
+    {
+        return Enemies().Any(e => e.transform.position.x > from && e.transform.position.x < to && e.transform.position.y < -2);
+    }
+
     protected static GameObject Object(string name)
     {
-        return Engine.SceneObjects().First(o => o.name == name);
+        return Engine.SceneObjects().Where(o => o.name == name).OrderBy(o => !o.activeInHierarchy).First();
     }
 
     // The shown one first.
