@@ -14,16 +14,16 @@ public abstract class GameTest : IDisposable
         CultureInfo.CurrentUICulture = new CultureInfo("en-US");
         Engine.Reset();
         Fresh.SavedData();
-        StaticReseter.ResetAll();
-        UserInterface.isRestart = false;
         UnityEngine.Random.InitState(7);
     }
 
-    // A new start of the program (the saved data stays in its file).
+    // A new start of the program: statics anew, the saved data stays in its file.
     protected void Launch()
     {
         Engine.Reset();
         Fresh.ForgetCache();
+        StaticReseter.ResetAll();
+        UserInterface.isRestart = false;
         Program.Start();
     }
 
