@@ -1,4 +1,5 @@
-// The host: loads "Game", then reads typed lines until their end or Application.Quit():
+// The host: loads "Game" (an optional argument seeds Random, for a repeatable run), then reads
+// typed lines until their end or Application.Quit():
 //   wait SECONDS            runs frames for that much game time
 //   Type.Method [argument]  taps a button: calls that public method on the first active script of that type
 // After each line it prints what the screen changed: shown texts that changed, objects switched on or off.
@@ -15,8 +16,10 @@ public static class Program
     static Dictionary<Text, string> _shownTexts = new Dictionary<Text, string>();
     static Dictionary<GameObject, bool> _switches = new Dictionary<GameObject, bool>();
 
-    public static int Main()
+    public static int Main(string[] args)
     {
+        if (args.Length > 0)
+            UnityEngine.Random.InitState(int.Parse(args[0]));
         foreach (var line in Start())
             Console.WriteLine(line);
         string input;
