@@ -31,8 +31,6 @@ namespace UnityEngine
 
         public override int GetHashCode() { return id; }
 
-        public override string ToString() { return name; }
-
         // Takes effect at the end of the frame.
         public static void Destroy(Object obj)
         {

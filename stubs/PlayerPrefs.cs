@@ -50,8 +50,6 @@ namespace UnityEngine
             File.WriteAllLines(path, Values.Select(p => p.Key + "\t" + p.Value));
         }
 
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
         public static void SetInt(string key, int value) { Set(key, value.ToString(CultureInfo.InvariantCulture)); }
 
         public static int GetInt(string key, int defaultValue)

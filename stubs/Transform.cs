@@ -36,12 +36,6 @@ namespace UnityEngine
 
         public Transform root { get { return _parent == null ? this : _parent.root; } }
 
-        public Vector3 eulerAngles
-        {
-            get { return rotation.eulerAngles; }
-            set { rotation = Quaternion.Euler(value); }
-        }
-
         public void LookAt(Vector3 worldPosition)
         {
             var forward = worldPosition - position;
