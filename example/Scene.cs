@@ -82,8 +82,9 @@ public static class Scene
         checker.yPositionGround = CHARACTER_Y;
         checker.yPositionHouse = 1;
 
-        var blackHolePoint = Obj("BlackHole", null, 2, 1, false, "BlackHole", SKILL);
-        Box(blackHolePoint, 18, 10, true);
+        // The black hole draws in what comes within 4.5 units of it (an Enemy8 further off may still throw).
+        var blackHolePoint = Obj("BlackHole", null, -2.5f, 0, false, "BlackHole", SKILL);
+        Box(blackHolePoint, 9, 10, true);
         Add<BlackHoleTrigger>(blackHolePoint);
         cameraScript.blackHole = blackHolePoint;
 
@@ -142,7 +143,7 @@ public static class Scene
         var resengan = Obj("Resengan", null, CHARACTER_X + 1.5f, CHARACTER_Y, false, null, SKILL);
         Box(resengan, 2, 2, true);
         Add<Resengan>(resengan);
-        var blackHoleRenderer = Add<BlackHoleRenderer>(Obj("BlackHoleRenderer", null, 2, 1, false));
+        var blackHoleRenderer = Add<BlackHoleRenderer>(Obj("BlackHoleRenderer", null, -2.5f, 0, false));
 
         // The lose canvas.
         var canvasLoose = Obj("canvasLoose", null, 0, 0, false);
@@ -205,6 +206,7 @@ public static class Scene
         Add<FPSDisplayScript>(Obj("FPS"));
         Add<Settings>(Obj("Settings"));
         Add<ControlScale>(Obj("ControlScale"));
+        Add<StaticReseter>(Obj("StaticReseter"));
 
         // The title screen, last.
         var begin = Add<Begin>(Obj("Begin"));

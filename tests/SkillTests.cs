@@ -99,7 +99,7 @@ public class SkillTests : GameTest
         var camera = Object("Main Camera").transform;
         Assert.NotEqual(0f, camera.position.x);
         var blackHole = Object("BlackHole").transform.position;
-        Kills(seen, 3);
+        Kills(seen, 6);
         var particles = Engine.SceneComponents<ParticleSystem>().First(p => p.gameObject.activeInHierarchy);
         float distance = Distance(particles, blackHole);
         Play(0.3f);
@@ -111,6 +111,27 @@ public class SkillTests : GameTest
         seen = Kills(UseSkill(3, 3));
         Assert.Contains("cloud on", seen);
         Assert.Contains(seen, l => l.StartsWith("sparks"));
+    }
+
+    [Fact]
+    public void AnEnemy8SurikenDrawnIntoTheBlackHoleIsDestroyed()
+    {
+        StartRun(3, 200, 1000);
+        GameData.killed = 15;
+        Do("Menu.Action_Skill2");
+        WaitFor(() => Object("BlackHole").activeSelf, 2);
+        WaitFor(() => Suriken2Flying(), 20);
+        float hp = GameData._currentHP;
+        Play(0.3f);
+        Assert.True(Suriken2Flying());
+        WaitFor(() => !Suriken2Flying(), 1);
+        Play(0.5f);
+        Assert.True(GameData._currentHP >= hp);
+    }
+
+    static bool Suriken2Flying()
+    {
+        return Engine.SceneComponents<Suriken2>().Any(s => s.gameObject.activeInHierarchy);
     }
 
     static float Distance(ParticleSystem system, Vector3 to)
