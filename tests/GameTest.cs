@@ -99,6 +99,7 @@ public abstract class GameTest : IDisposable
 
     public void Dispose()
     {
+        System.IO.File.Delete(PlayerPrefs.path);
         Assert.Equal(0, Engine.errorCount);
     }
 }
