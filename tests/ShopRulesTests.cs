@@ -1,13 +1,15 @@
 using Xunit;
 
 // The rules the shop rests on: prices and improvement steps of a character, and what is saved.
-public class ShopRulesTests
+public class ShopRulesTests : System.IDisposable
 {
     public ShopRulesTests()
     {
         Fresh.SavedData();
         Localizer.Init(UnityEngine.SystemLanguage.English);
     }
+
+    public void Dispose() { System.IO.File.Delete(UnityEngine.PlayerPrefs.path); }
 
     [Fact]
     public void AttackSpeedGoesThroughFifteenLevelsThenHasNoPrice()
