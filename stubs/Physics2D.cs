@@ -134,7 +134,6 @@ namespace UnityEngine
                 body.velocity = new Vector2(body.velocity.x, 0);
             }
 
-            colliders = Colliders();
             var touching = new HashSet<(BoxCollider2D, BoxCollider2D)>();
             var began = new List<(BoxCollider2D, BoxCollider2D)>();
             for (int i = 0; i < colliders.Count; i++)

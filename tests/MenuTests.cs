@@ -101,7 +101,7 @@ public class MenuTests : GameTest
         Assert.False(DataSaver.IsAllowNarutoSkill2);
 
         DataSaver.Money = 300000;
-        seen = ShowSkill1();
+        ShowSkill1();
         seen = Do("Menu.Action_BuySkill");
         Assert.Contains("textMoney: 50000", seen);
         Assert.False(Find<Button>("buttonBuySkill").interactable);

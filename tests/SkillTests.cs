@@ -93,8 +93,8 @@ public class SkillTests : GameTest
     {
         Assert.Contains("kakashiSkill1Clone on", Kills(UseSkill(3, 1)));
 
-        var seen = UseSkill(3, 2);
-        seen = Play(1.1f);
+        UseSkill(3, 2);
+        var seen = Play(1.1f);
         Assert.Contains("BlackHole on", seen);
         var camera = Object("Main Camera").transform;
         Assert.NotEqual(0f, camera.position.x);
