@@ -2,7 +2,8 @@
 // typed lines until their end or Application.Quit():
 //   wait SECONDS            runs frames for that much game time
 //   Type.Method [argument]  taps a button: calls that public method on the first active script of that type
-// After each line it prints what the screen changed: shown texts that changed, objects switched on or off.
+// After each line it prints what the screen changed: shown texts (enabled, active, not transparent) that
+// changed, objects switched on or off.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -90,7 +91,7 @@ public static class Program
         foreach (var pair in switches)
             if (_switches.TryGetValue(pair.Key, out var was) && was != pair.Value)
                 lines.Add(pair.Key.name + (pair.Value ? " on" : " off"));
-        var shown = Engine.SceneComponents<Text>().Where(t => t.enabled && t.gameObject.activeInHierarchy).ToDictionary(t => t, t => t.text);
+        var shown = Engine.SceneComponents<Text>().Where(t => t.enabled && t.gameObject.activeInHierarchy && t.color.a > 0f).ToDictionary(t => t, t => t.text);
         foreach (var pair in shown)
             if (pair.Value != string.Empty && (!_shownTexts.TryGetValue(pair.Key, out var before) || before != pair.Value))
                 lines.Add(pair.Key.name + ": " + pair.Value);

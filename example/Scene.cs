@@ -100,6 +100,7 @@ public static class Scene
         Put(menu, hud, "textDontEnoughChakra", "imageCurrentSkill", "buttonSkill1", "buttonSkill2", "buttonSkill3",
             "blockSkill1", "blockSkill2", "blockSkill3", "closeSkill1", "closeSkill2", "closeSkill3");
         menu.textDontEnoughChakra.color = new Color(1, 0, 0, 0);
+        localizer.textNoCharka = menu.textDontEnoughChakra;
 
         // The four characters, inactive until Play.
         string[] names = { "Naruto", "Sakura", "Sasuke", "Kakashi" };

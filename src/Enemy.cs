@@ -20,6 +20,8 @@ public class Enemy : MonoBehaviour {
 
 	public bool isVisible;
 
+	public bool isDie { get { return _isDie; } }
+
 	protected bool _isCatchedSkills;
 
 	protected int _sparkRandom;

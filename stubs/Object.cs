@@ -38,6 +38,12 @@ namespace UnityEngine
                 Engine.destroyQueue.Add(obj);
         }
 
+        // Loaded objects of the type on active GameObjects.
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            return Engine.SceneComponents<Component>().Where(c => c.gameObject.activeInHierarchy).OfType<T>().ToArray();
+        }
+
         public static void DontDestroyOnLoad(Object target)
         {
             var go = target as GameObject ?? (target as Component)?.gameObject;

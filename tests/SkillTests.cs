@@ -59,14 +59,34 @@ public class SkillTests : GameTest
         seen.AddRange(Play(0.2f));
         Assert.Contains("textLives: 200/200", seen);
 
-        UseSkill(1, 3);
+        DataSaver.IsAllowSakuraSkill3 = true;
+        StartRun(1, 200, 1000);
+        WaitFor(() => Enemies().Any(e => e.isVisible));
+        Do("Menu.Action_Skill3");
+        var sakura = Object("Character Sakura").GetComponent<CharacterController>();
+        int inView = 0;
+        seen = WaitFor(() =>
+        {
+            if (sakura.isSakuraSkill3Shot)
+                return true;
+            inView = Enemies().Count(e => e.isVisible && !e.isDie);
+            return false;
+        }, 3);
+        Assert.Contains("buttonShotSakura on", seen);
+        Assert.Contains("explosion on", seen);
+        Assert.True(inView > 0);
+        Assert.Equal(inView, GameData.killed);
         var camera = Script<CameraScript>();
         bool shook = false;
-        seen = WaitFor(() => shook |= camera.isShaking, 3);
-        Assert.Contains("buttonShotSakura on", seen);
+        WaitFor(() => shook |= camera.isShaking, 1);
         Assert.True(WorldShifter.self.isPaused);
         Play(1);
         Assert.False(WorldShifter.self.isPaused);
+        int killed = GameData.killed;
+        inView = Enemies().Count(e => e.isVisible && !e.isDie);
+        Do("UserInterface.Action_ShotSakura");
+        Assert.True(sakura.isSakuraSkill3Shot);
+        Assert.Equal(killed + inView, GameData.killed);
     }
 
     [Fact]
@@ -146,12 +166,12 @@ public class SkillTests : GameTest
     {
         StartRun();
         Play(1);
-        Do("Menu.Action_Skill3");
-        Assert.Equal(1f, Find<Text>("textDontEnoughChakra").color.a);
+        const string warning = "textDontEnoughChakra: you don't have enough chakra";
+        Assert.Contains(warning, Do("Menu.Action_Skill3"));
         Assert.False(WorldShifter.self.isPaused);
         Assert.Equal(200f, GameData._currentChakra);
-        Play(2.5f);
-        Assert.True(Find<Text>("textDontEnoughChakra").color.a <= 0f);
+        Assert.DoesNotContain(warning, Play(2.5f));
+        Assert.Contains(warning, Do("Menu.Action_Skill3"));
     }
 
     [Fact]

@@ -39,7 +39,13 @@ public class UserInterface : MonoBehaviour
     /// </summary>
     public void Action_ShotSakura()
     {
+        bool isShot = characterController.isSakuraSkill3Shot;
         characterController.API_Shot();
+        if (isShot || !characterController.isSakuraSkill3Shot)
+            return;
+        foreach (Enemy enemy in FindObjectsOfType<Enemy>())
+            if (enemy.isVisible && !enemy.isDie)
+                enemy.API_DieSakura();
     }
 
     /// <summary>
