@@ -35,7 +35,7 @@ public class UserInterface : MonoBehaviour
     }
 
     /// <summary>
-    /// Удар Сакуры (третий скилл)
+    /// Удар Сакуры (третий скилл): начатый удар убивает всех видимых живых врагов
     /// </summary>
     public void Action_ShotSakura()
     {
