@@ -63,7 +63,7 @@ public static class Program
         var parts = call.Split('.');
         if (parts.Length != 2)
             return "type a line as: wait SECONDS, or Type.Method [argument]";
-        var script = Engine.SceneComponents<MonoBehaviour>().FirstOrDefault(c => c.GetType().Name == parts[0] && c.gameObject.activeInHierarchy);
+        var script = UnityEngine.Object.FindObjectsOfType<MonoBehaviour>().FirstOrDefault(c => c.GetType().Name == parts[0]);
         if (script == null)
             return "no active " + parts[0];
         var method = script.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public);
@@ -91,7 +91,7 @@ public static class Program
         foreach (var pair in switches)
             if (_switches.TryGetValue(pair.Key, out var was) && was != pair.Value)
                 lines.Add(pair.Key.name + (pair.Value ? " on" : " off"));
-        var shown = Engine.SceneComponents<Text>().Where(t => t.enabled && t.gameObject.activeInHierarchy && t.color.a > 0f).ToDictionary(t => t, t => t.text);
+        var shown = UnityEngine.Object.FindObjectsOfType<Text>().Where(t => t.enabled && t.color.a > 0f).ToDictionary(t => t, t => t.text);
         foreach (var pair in shown)
             if (pair.Value != string.Empty && (!_shownTexts.TryGetValue(pair.Key, out var before) || before != pair.Value))
                 lines.Add(pair.Key.name + ": " + pair.Value);

@@ -41,7 +41,7 @@ namespace UnityEngine
         // Loaded objects of the type on active GameObjects.
         public static T[] FindObjectsOfType<T>() where T : Object
         {
-            return Engine.SceneComponents<Component>().Where(c => c.gameObject.activeInHierarchy).OfType<T>().ToArray();
+            return Engine.SceneComponents<T>().Where(o => (o as Component).gameObject.activeInHierarchy).ToArray();
         }
 
         public static void DontDestroyOnLoad(Object target)

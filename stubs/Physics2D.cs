@@ -83,7 +83,7 @@ namespace UnityEngine
 
         static List<BoxCollider2D> Colliders()
         {
-            return Engine.SceneComponents<BoxCollider2D>().Where(c => c.enabled && c.gameObject.activeInHierarchy).ToList();
+            return Object.FindObjectsOfType<BoxCollider2D>().Where(c => c.enabled).ToList();
         }
 
         static bool IsAncestor(Transform a, Transform b)
@@ -118,7 +118,7 @@ namespace UnityEngine
         internal static void Simulate()
         {
             var colliders = Colliders();
-            foreach (var body in Engine.SceneComponents<Rigidbody2D>().Where(b => b.gameObject.activeInHierarchy))
+            foreach (var body in Object.FindObjectsOfType<Rigidbody2D>())
             {
                 body.velocity = body.velocity + new Vector2(0, gravity * body.gravityScale * step);
                 var box = body.GetComponent<BoxCollider2D>();

@@ -71,7 +71,7 @@ public abstract class GameTest : IDisposable
 
     protected static IEnumerable<Enemy> Enemies()
     {
-        return Engine.SceneComponents<Enemy>().Where(e => e.gameObject.activeInHierarchy);
+        return UnityEngine.Object.FindObjectsOfType<Enemy>();
     }
 
     protected static bool EnemyIn(float from, float to)

@@ -49,7 +49,7 @@ public class RunTests : GameTest
 
     static bool SurikenFlying(float beyond = 10)
     {
-        return Engine.SceneComponents<Suriken>().Any(s => s.gameObject.activeInHierarchy && s.transform.position.x < beyond);
+        return UnityEngine.Object.FindObjectsOfType<Suriken>().Any(s => s.transform.position.x < beyond);
     }
 
     [Fact]

@@ -120,7 +120,7 @@ public class SkillTests : GameTest
         Assert.NotEqual(0f, camera.position.x);
         var blackHole = Object("BlackHole").transform.position;
         Kills(seen, 6);
-        var particles = Engine.SceneComponents<ParticleSystem>().First(p => p.gameObject.activeInHierarchy);
+        var particles = UnityEngine.Object.FindObjectsOfType<ParticleSystem>().First();
         float distance = Distance(particles, blackHole);
         Play(0.3f);
         Assert.True(Distance(particles, blackHole) < distance);
@@ -151,7 +151,7 @@ public class SkillTests : GameTest
 
     static bool Suriken2Flying()
     {
-        return Engine.SceneComponents<Suriken2>().Any(s => s.gameObject.activeInHierarchy);
+        return UnityEngine.Object.FindObjectsOfType<Suriken2>().Any();
     }
 
     static float Distance(ParticleSystem system, Vector3 to)
