@@ -265,7 +265,7 @@ public static class Scene
         {
             var suriken = Obj("Suriken", root.transform, -0.6f, 0, false, "Suriken", SURIKEN);
             Box(suriken, 0.4f, 0.4f, false);
-            Body(suriken, 0.0002f);
+            Body(suriken, 0.00012f);
             if (enemy is Enemy6 enemy6)
             {
                 enemy6.suriken = suriken;

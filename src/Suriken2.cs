@@ -145,7 +145,7 @@ public class Suriken2 : MonoBehaviour {
 
 		_direction.z = 0.0f;
 
-		GetComponent <Rigidbody2D>().AddForce(_direction.normalized * _shiftingSpeed * Time.deltaTime);
+		GetComponent <Rigidbody2D>().AddForce(_direction.normalized * _shiftingSpeed * Time.fixedDeltaTime);
 	}
 
 	void _DestroyInBH() {

@@ -71,6 +71,24 @@ public class RunTests : GameTest
     }
 
     [Fact]
+    public void ASurikenFliesAsFastAtAnyFrameRate()
+    {
+        float speed = SurikenSpeed(30);
+        Assert.Equal(speed, SurikenSpeed(60), 3);
+    }
+
+    float SurikenSpeed(int frameRate)
+    {
+        UnityEngine.Random.InitState(7);
+        StartRun(0, 200);
+        GameData.killed = 7;
+        Application.targetFrameRate = frameRate;
+        WaitFor(() => SurikenFlying());
+        Play(0.1f);
+        return UnityEngine.Object.FindObjectsOfType<Suriken>().First().GetComponent<Rigidbody2D>().velocity.magnitude;
+    }
+
+    [Fact]
     public void JumpRisesAndLandsAndASaltoOnlyInTheAir()
     {
         StartRun();

@@ -109,6 +109,21 @@ public class SkillTests : GameTest
     }
 
     [Fact]
+    public void SasukeKilledByABossBlowStaysDeadWhenHisSkillEnds()
+    {
+        DataSaver.IsAllowSasukeSkill3 = true;
+        StartRun(2, 200, 1000);
+        GameData.killed = 7;
+        Do("Menu.Action_Skill3");
+        WaitFor(() => GameData._currentHP <= 0, 50);
+        WaitFor(() => !Script<Menu>().isExecutionSkill3);
+        var sasuke = Object("Character Sasuke");
+        Do("UserInterface.Action_JumpDown", "wait 0.3");
+        Assert.True(sasuke.GetComponent<Animator>().GetBool("IsKilled"));
+        Assert.Equal(Scene.CHARACTER_Y, sasuke.transform.position.y, 2);
+    }
+
+    [Fact]
     public void KakashisChidoriBlackHoleAndStorm()
     {
         Assert.Contains("kakashiSkill1Clone on", Kills(UseSkill(3, 1)));

@@ -48,7 +48,7 @@ public class Suriken : MonoBehaviour {
 			_direction = _blackHole.transform.position - transform.position;
 		}
 		_direction.z = 0;
-		GetComponent<Rigidbody2D> ().AddForce (_direction.normalized * _shiftingSpeed * Time.deltaTime);
+		GetComponent<Rigidbody2D> ().AddForce (_direction.normalized * _shiftingSpeed * Time.fixedDeltaTime);
 	}
 
 	void _DestroyInBH(){

@@ -422,7 +422,6 @@ public class CharacterController : MonoBehaviour
         _isSalto = false;
         _isShot = false;
         _isDamaged = false;
-        _isKilled = false;
         isStartNarutoSkill2 = false;
         isStartNarutoSkill3 = false;
         isRunFoxResengan = false;
