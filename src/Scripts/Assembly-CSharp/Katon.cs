@@ -13,8 +13,8 @@ public class Katon : MonoBehaviour {
 		{
 			return;
 		}
-		var atteckedTrigger = other.gameObject.GetComponent<AttackedTrigger>();
-		if (!atteckedTrigger)
+		var attackedTrigger = other.gameObject.GetComponent<AttackedTrigger>();
+		if (!attackedTrigger)
         {
 			if (other.tag == "Suriken")
 			{
@@ -23,7 +23,7 @@ public class Katon : MonoBehaviour {
 			}
             return;
         }
-        atteckedTrigger.enemy.API_Die();
+        attackedTrigger.enemy.API_Die();
     }
 
 	private void _SetKatonAnimation()

@@ -7,8 +7,8 @@ public class Resengan : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D other)
     {
-        var atteckedTrigger = other.gameObject.GetComponent<AttackedTrigger>();
-        if (!atteckedTrigger)
+        var attackedTrigger = other.gameObject.GetComponent<AttackedTrigger>();
+        if (!attackedTrigger)
         {
 			if (other.tag == "Suriken")
 			{
@@ -17,6 +17,6 @@ public class Resengan : MonoBehaviour
 			}
             return;
         }
-        atteckedTrigger.enemy.API_Die();
+        attackedTrigger.enemy.API_Die();
     }
 }

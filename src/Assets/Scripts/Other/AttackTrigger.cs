@@ -8,28 +8,28 @@ public class AttackTrigger : MonoBehaviour
 
   private void OnTriggerEnter2D(Collider2D other)
   {
-    var got = other.GetComponent<AttackedTrigger>();
-    if (!got)
+    var attackedTrigger = other.GetComponent<AttackedTrigger>();
+    if (!attackedTrigger)
     {
-      var got_ = other.GetComponent<Suriken>();
-      if (!got_)
+      var suriken = other.GetComponent<Suriken>();
+      if (!suriken)
       {
-        var got2 = other.GetComponent<Suriken2>();
-        if (!got2)
+        var suriken2 = other.GetComponent<Suriken2>();
+        if (!suriken2)
         {
           return;
         }
 
         blockSuriken.Play();
-        got2.API_Destroy();
+        suriken2.API_Destroy();
         return;
       }
 
       blockSuriken.Play();
-      got_.API_Destroy();
+      suriken.API_Destroy();
       return;
     }
 
-    got.enemy.API_Die();
+    attackedTrigger.enemy.API_Die();
   }
 }

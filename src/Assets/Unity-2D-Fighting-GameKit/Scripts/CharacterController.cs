@@ -165,8 +165,8 @@ public class CharacterController : MonoBehaviour
         {
             _targetPosition = new Vector3(0f, 0f, -10f);
         }
-        float temp = Mathf.SmoothDamp(cameraTransform.transform.position.y, _targetPosition.y, ref _yVelocity, 0.1f);
-        cameraTransform.transform.position = new Vector3(cameraTransform.transform.position.x, temp, cameraTransform.transform.position.z);
+        float cameraY = Mathf.SmoothDamp(cameraTransform.position.y, _targetPosition.y, ref _yVelocity, 0.1f);
+        cameraTransform.position = new Vector3(cameraTransform.position.x, cameraY, cameraTransform.position.z);
     }
 
     private void FixedUpdate()
@@ -832,14 +832,14 @@ public class CharacterController : MonoBehaviour
         _isAllowShot = false;
         _ResetAnimationFlags();
 
-        bool flag = true;
+        bool isOrdinaryShot = true;
         switch (DataSaver.SelectedCharacter)
         {
             case (int)Global.Characters.Naruto:
                 if (menu.isExecutionSkill3)
                 {
                     isFoxShot = true;
-                    flag = false;
+                    isOrdinaryShot = false;
                 }
                 break;
             case (int)Global.Characters.Sakura:
@@ -862,7 +862,7 @@ public class CharacterController : MonoBehaviour
                 if (menu.isExecutionSkill2)
                 {
                     isSasukeSkill2Shot = true;
-                    flag = false;
+                    isOrdinaryShot = false;
                 }
                 if (menu.isExecutionSkill3)
                 {
@@ -880,12 +880,12 @@ public class CharacterController : MonoBehaviour
                 if (menu.isExecutionSkill1)
                 {
                     isKakashiSkill1Shot = true;
-                    flag = false;
+                    isOrdinaryShot = false;
                 }
                 break;
         }
 
-        _isShot = flag;
+        _isShot = isOrdinaryShot;
         triggerAttack.SetActive(true);
         audiosShot[Random.Range(0, audiosShot.Length)].Play();
         Invoke("_ResetTriggerAttack", 0.1f);
