@@ -127,7 +127,7 @@ public class Menu : MonoBehaviour
 	public Sprite[] imageButtonSkill3Sprites;
 
     // Privated Data
-    private CharacterController _charakterController;
+    private CharacterController _characterController;
     public Animator[] charactersMenuAnimations;
 
 	// Current Const (Menu)
@@ -329,13 +329,13 @@ public class Menu : MonoBehaviour
         if (!_isStarted || GameData.isLose)
             return;
 
-        if (_charakterController.isStartNarutoSkill2)
+        if (_characterController.isStartNarutoSkill2)
         {
             closeSkill1.SetActive(true);
             closeSkill3.SetActive(true);
             return;
         }
-        else if (_charakterController.isStartNarutoSkill3)
+        else if (_characterController.isStartNarutoSkill3)
         {
             closeSkill1.SetActive(true);
             closeSkill2.SetActive(true);
@@ -468,14 +468,14 @@ public class Menu : MonoBehaviour
             case 2:
 			    // sasuke
                 katon.API_Finish();
-                _charakterController.API_StopSasukeSkill1();
+                _characterController.API_StopSasukeSkill1();
                 break;
 
             case 3:
-			    // kakasha
+			    // kakashi
                 foxDetector.enabled = false;
                 foxDetectorCollider.enabled = false;
-                _charakterController.API_StopKakashiSkill1();
+                _characterController.API_StopKakashiSkill1();
                 break;
         }
 	}
@@ -492,7 +492,7 @@ public class Menu : MonoBehaviour
             case 0:
 			    // naruto
                 resengan.SetActive(false);
-                _charakterController.API_StopNarutoSkill2();
+                _characterController.API_StopNarutoSkill2();
                 break;
 
             case 1:
@@ -502,13 +502,13 @@ public class Menu : MonoBehaviour
 			    // sasuke
                 foxDetector.enabled = false;
                 foxDetectorCollider.enabled = false;
-                _charakterController.API_StopSasukeSkill2();
+                _characterController.API_StopSasukeSkill2();
                 break;
 
             case 3:
 			    // kakashi
                 blackHoleRenderer.Off();
-                _charakterController.API_StopKakashiSkill2();
+                _characterController.API_StopKakashiSkill2();
                 break;
         }
 	}
@@ -526,21 +526,21 @@ public class Menu : MonoBehaviour
 			    // naruto
                 foxDetector.enabled = false;
                 foxDetectorCollider.enabled = false;
-                _charakterController.API_StopNarutoSkill3();
+                _characterController.API_StopNarutoSkill3();
                 break;
             case 1:
 			    // sakura
-                _charakterController.API_StopSakuraSkill3();
+                _characterController.API_StopSakuraSkill3();
                 break;
             case 2:
 			    // sasuke
-                _charakterController.API_StopSasukeSkill3();
+                _characterController.API_StopSasukeSkill3();
                 break;
             case 3:
 			    // kakashi
                 foxDetector.enabled = false;
                 foxDetectorCollider.enabled = false;
-                _charakterController.API_StopKakashiSkill3();
+                _characterController.API_StopKakashiSkill3();
 
                 // Quite кастыль!
                 cloud.SetActive(false);
@@ -859,7 +859,7 @@ public class Menu : MonoBehaviour
     /// </summary>
 	private void _SwitchOnKaton()
     {
-		katon.API_SwtchOn();
+		katon.API_SwitchOn();
 	}
 
     /// <summary>
@@ -882,7 +882,7 @@ public class Menu : MonoBehaviour
 	public void Action_Skill1()
     {
         // No activation skill on die
-        if (_charakterController._isKilled)
+        if (_characterController._isKilled)
             return;
 
 		if (GameData._currentChakra < _characters[DataSaver.SelectedCharacter].skill1NeedChakra)
@@ -904,9 +904,9 @@ public class Menu : MonoBehaviour
                 break;
 
             case 2:
-                if (!_charakterController.isSasukeSkill1Execution)
+                if (!_characterController.isSasukeSkill1Execution)
                 {
-				    if (_charakterController.API_StartSasukeSkill1())
+				    if (_characterController.API_StartSasukeSkill1())
                     {
 					    imageBlockSkill1.fillAmount = 1f;
 
@@ -916,14 +916,14 @@ public class Menu : MonoBehaviour
                 }
                 else
                 {
-                    _charakterController.API_ResetStartSasukeSkill1Animation();
+                    _characterController.API_ResetStartSasukeSkill1Animation();
                 }
                 break;
 
             case 3:
-                if (!_charakterController.isKakashiSkill1Execution)
+                if (!_characterController.isKakashiSkill1Execution)
                 {
-				    if (_charakterController.API_StartKakashiSkill1())
+				    if (_characterController.API_StartKakashiSkill1())
                     {
 					    imageBlockSkill1.fillAmount = 1f;
 				    }
@@ -934,7 +934,7 @@ public class Menu : MonoBehaviour
 			        foxDetector.enabled = true;
 			        foxDetectorCollider.enabled = true;
 
-                    _charakterController.API_ResetStartKakashiSkill1Animation();
+                    _characterController.API_ResetStartKakashiSkill1Animation();
                 }
                 break;
         }
@@ -959,7 +959,7 @@ public class Menu : MonoBehaviour
     public void Action_Skill2()
     {
         // No activation skill on die
-        if (_charakterController._isKilled)
+        if (_characterController._isKilled)
             return;
 
 		if (GameData._currentChakra < _characters[DataSaver.SelectedCharacter].skill2NeedChakra)
@@ -971,9 +971,9 @@ public class Menu : MonoBehaviour
 		switch (DataSaver.SelectedCharacter)
         {
             case 0:
-                if (!_charakterController.isNarutoSkill2Execution)
+                if (!_characterController.isNarutoSkill2Execution)
                 {
-				    if (_charakterController.API_StartNarutoSkill2())
+				    if (_characterController.API_StartNarutoSkill2())
                     {
 				        imageBlockSkill2.fillAmount = 1f;
 				    }
@@ -982,16 +982,16 @@ public class Menu : MonoBehaviour
                 else
                 {
                     resengan.SetActive(true);
-                    _charakterController.API_ResetStartNarutoSkill2Animation();
+                    _characterController.API_ResetStartNarutoSkill2Animation();
                 }
                 break;
 
             case 1:
-                if (!_charakterController.isSakuraSkill2Execution)
+                if (!_characterController.isSakuraSkill2Execution)
                 {
                     GameData._currentChakra -= _characters[DataSaver.SelectedCharacter].skill2NeedChakra;
 
-                    _charakterController.API_StartSakuraSkill2();
+                    _characterController.API_StartSakuraSkill2();
 
                     imageBlockSkill2.fillAmount = 1f;
 			        _waitingSkill2 = TIME_RESTART;
@@ -1002,9 +1002,9 @@ public class Menu : MonoBehaviour
                 return;
 
             case 2:
-                if (!_charakterController.isSasukeSkill2Execution)
+                if (!_characterController.isSasukeSkill2Execution)
                 {
-				    if (_charakterController.API_StartSasukeSkill2())
+				    if (_characterController.API_StartSasukeSkill2())
                     {
 				        imageBlockSkill2.fillAmount = 1f;
 				    }
@@ -1015,14 +1015,14 @@ public class Menu : MonoBehaviour
 					foxDetector.enabled = true;
 					foxDetectorCollider.enabled = true;
 
-                    _charakterController.API_ResetStartSasukeSkill2Animation();
+                    _characterController.API_ResetStartSasukeSkill2Animation();
                 }
                 break;
 
             case 3:
-                if (!_charakterController.isKakashiSkill2Execution)
+                if (!_characterController.isKakashiSkill2Execution)
                 {
-					if (_charakterController.API_StartKakashiSkill2())
+					if (_characterController.API_StartKakashiSkill2())
                     {
 						Invoke("_StartBlackHole", 1f);
 					    imageBlockSkill2.fillAmount = 1f;
@@ -1031,7 +1031,7 @@ public class Menu : MonoBehaviour
                 }
                 else
                 {
-                    _charakterController.API_ResetStartKakashiSkill2Animation();
+                    _characterController.API_ResetStartKakashiSkill2Animation();
                 }
                 break;
         }
@@ -1056,7 +1056,7 @@ public class Menu : MonoBehaviour
 	public void Action_Skill3()
     {
         // No activation skill on die
-        if (_charakterController._isKilled)
+        if (_characterController._isKilled)
             return;
 
 		if (GameData._currentChakra < _characters[DataSaver.SelectedCharacter].skill3NeedChakra)
@@ -1068,9 +1068,9 @@ public class Menu : MonoBehaviour
 		switch (DataSaver.SelectedCharacter)
         {
             case 0:
-                if (DataSaver.SelectedCharacter == 0 && !_charakterController.isNarutoSkill3Execution)
+                if (DataSaver.SelectedCharacter == 0 && !_characterController.isNarutoSkill3Execution)
                 {
-				    if (_charakterController.API_StartNarutoSkill3())
+				    if (_characterController.API_StartNarutoSkill3())
                     {
 					    imageBlockSkill3.fillAmount = 1f;
 				    }
@@ -1081,14 +1081,14 @@ public class Menu : MonoBehaviour
 			        foxDetector.enabled = true;
 			        foxDetectorCollider.enabled = true;
 
-                    _charakterController.API_ResetStartNarutoSkill3Animation();
+                    _characterController.API_ResetStartNarutoSkill3Animation();
                 }
                 break;
 
             case 1:
-                if (!_charakterController.isSakuraSkill3Execution)
+                if (!_characterController.isSakuraSkill3Execution)
                 {
-                    if (_charakterController.API_StartSakuraSkill3())
+                    if (_characterController.API_StartSakuraSkill3())
                     {
 					    imageBlockSkill3.fillAmount = 1f;
                     }
@@ -1096,21 +1096,21 @@ public class Menu : MonoBehaviour
                 }
                 else
                 {
-                    _charakterController.API_ResetStartSakuraSkill3Animation();
+                    _characterController.API_ResetStartSakuraSkill3Animation();
                 }
                 break;
 
             case 2:
-                if (!_charakterController.isSasukeSkill3Execution)
+                if (!_characterController.isSasukeSkill3Execution)
                 {
-                    if (_charakterController.API_StartSasukeSkill3())
+                    if (_characterController.API_StartSasukeSkill3())
                     {
                         imageBlockSkill3.fillAmount = 1f;
                     }
                 }
                 else
                 {
-                    _charakterController.API_ResetStartSasukeSkill3Animation();
+                    _characterController.API_ResetStartSasukeSkill3Animation();
 
                     // Now for after animation
                     GameData._currentChakra -= _characters[DataSaver.SelectedCharacter].skill3NeedChakra;
@@ -1131,9 +1131,9 @@ public class Menu : MonoBehaviour
                 return;
 
             case 3:
-                if (!_charakterController.isKakashiSkill3Execution)
+                if (!_characterController.isKakashiSkill3Execution)
                 {
-                    if (_charakterController.API_StartKakashiSkill3())
+                    if (_characterController.API_StartKakashiSkill3())
                     {
 					    imageBlockSkill3.fillAmount = 1f;
                         Invoke("_SwitchOnCloud", 1f);
@@ -1145,7 +1145,7 @@ public class Menu : MonoBehaviour
 			        foxDetector.enabled = true;
 			        foxDetectorCollider.enabled = true;
 
-                    _charakterController.API_ResetStartKakashiSkill3Animation();
+                    _characterController.API_ResetStartKakashiSkill3Animation();
                 }
                 break;
         }
@@ -1244,7 +1244,7 @@ public class Menu : MonoBehaviour
 
         ui.characterController = goCharacters[DataSaver.SelectedCharacter].GetComponent<CharacterController>();
         ui.characterController.character = _characters[DataSaver.SelectedCharacter];
-        _charakterController = ui.characterController;
+        _characterController = ui.characterController;
 
 		menuCanvas.SetActive(false);
 		ws.enabled = true;

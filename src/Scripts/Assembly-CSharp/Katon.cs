@@ -47,7 +47,7 @@ public class Katon : MonoBehaviour {
 		Invoke("_SwitchOff", 0.857f);
 	}
 
-	public void API_SwtchOn()
+	public void API_SwitchOn()
 	{
 		gameObject.SetActive(true);
 		isFinish = false;

@@ -4,12 +4,12 @@ public class SakuraShotPanel : MonoBehaviour {
 
 	private Vector3 startSurikenScale;
 
-	private bool _isExtention;
+	private bool _isExtension;
 
 	private void Awake()
 	{
 		startSurikenScale = transform.localScale;
-		_isExtention = true;
+		_isExtension = true;
 	}
 
 	// Update is called once per frame
@@ -28,17 +28,17 @@ public class SakuraShotPanel : MonoBehaviour {
 
 	private void _ResizeSuriken()
 	{
-		if (transform.localScale.x - startSurikenScale.x < 0.05 && _isExtention)
+		if (transform.localScale.x - startSurikenScale.x < 0.05 && _isExtension)
 		{
 			transform.localScale = new Vector3(transform.localScale.x + 0.5f * Time.deltaTime, transform.localScale.y + 0.5f * Time.deltaTime, transform.localScale.z + 0.5f * Time.deltaTime);
 		}
 		else
 		{
-			_isExtention = false;
+			_isExtension = false;
 			transform.localScale = new Vector3(transform.localScale.x - 0.5f * Time.deltaTime, transform.localScale.y - 0.5f * Time.deltaTime, transform.localScale.z - 0.5f * Time.deltaTime);
 			if (startSurikenScale.x - transform.localScale.x >= 0)
 			{
-				_isExtention = true;
+				_isExtension = true;
 			}
 		}
 	}

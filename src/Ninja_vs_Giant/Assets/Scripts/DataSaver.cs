@@ -10,7 +10,7 @@ public class DataSaver : DataSaverHelper
     private static int? _lastRatingShow = null;
     private static int? _lastAdsShow = null;
     private static bool? _isTutorialShowed = null;
-    private static bool? _isFirstLaungh = null;
+    private static bool? _isFirstLaunch = null;
     private static bool? _isAllowNaruto = null;
     private static float? _narutoTimeShot = null;
     private static float? _narutoHP = null;
@@ -89,10 +89,10 @@ public class DataSaver : DataSaverHelper
         set{_UpdateValue ("_isTutorialShowed", out _isTutorialShowed, value);}
         get{_isTutorialShowed = _LoadValue ("_isTutorialShowed", _isTutorialShowed, false);return _isTutorialShowed.Value;}
     }
-	public static bool IsFirstLaungh
+	public static bool IsFirstLaunch
     {
-        set { _UpdateValue("_isFirstLaungh", out _isFirstLaungh, value); }
-        get { _isFirstLaungh = _LoadValue("_isFirstLaungh", _isFirstLaungh, true); return _isFirstLaungh.Value; }
+        set { _UpdateValue("_isFirstLaungh", out _isFirstLaunch, value); }
+        get { _isFirstLaunch = _LoadValue("_isFirstLaungh", _isFirstLaunch, true); return _isFirstLaunch.Value; }
     }
 	public static bool IsAllowNaruto
     {

@@ -170,7 +170,7 @@ public abstract class Character
     {
       return 800;
     }
-    else if (TimeShot == ShotTime.FOURTH)
+    else if (TimeShot == ShotTime.FOUR)
     {
       return 1600;
     }
@@ -202,7 +202,7 @@ public abstract class Character
     {
       return 115000;
     }
-    else if (TimeShot == ShotTime.TWELTH)
+    else if (TimeShot == ShotTime.TWELVE)
     {
       return 155000;
     }
@@ -402,9 +402,9 @@ public abstract class Character
     }
     else if (TimeShot == ShotTime.THREE)
     {
-      SetTimeShot(ShotTime.FOURTH);
+      SetTimeShot(ShotTime.FOUR);
     }
-    else if (TimeShot == ShotTime.FOURTH)
+    else if (TimeShot == ShotTime.FOUR)
     {
       SetTimeShot(ShotTime.FIVE);
     }
@@ -434,9 +434,9 @@ public abstract class Character
     }
     else if (TimeShot == ShotTime.ELEVEN)
     {
-      SetTimeShot(ShotTime.TWELTH);
+      SetTimeShot(ShotTime.TWELVE);
     }
-    else if (TimeShot == ShotTime.TWELTH)
+    else if (TimeShot == ShotTime.TWELVE)
     {
       SetTimeShot(ShotTime.THIRTEEN);
     }

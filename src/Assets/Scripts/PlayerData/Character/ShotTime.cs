@@ -10,8 +10,8 @@ public class ShotTime
   // ONE + TWO + THREE = 2.082
   public const float THREE = 0.656f;
 
-  // ONE + TWO + THREE + FORTH = 2.7
-  public const float FOURTH = 0.618f;
+  // ONE + TWO + THREE + FOUR = 2.7
+  public const float FOUR = 0.618f;
 
   // ONE + ... + FIVE = 3.28
   public const float FIVE = 0.58f;
@@ -34,8 +34,8 @@ public class ShotTime
   // ONE + ... + ELEVEN = 5.962
   public const float ELEVEN = 0.352f;
 
-  // ONE + ... + TWELTH = 6.276
-  public const float TWELTH = 0.314f;
+  // ONE + ... + TWELVE = 6.276
+  public const float TWELVE = 0.314f;
 
   // ONE + ... + THIRTEEN = 6.552
   public const float THIRTEEN = 0.276f;
