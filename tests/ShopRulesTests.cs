@@ -70,7 +70,7 @@ public class ShopRulesTests : System.IDisposable
     {
         Assert.True(new Character1().IsAllow);
         Assert.False(new Character2().IsAllow);
-        Assert.Equal(20000, new Character2().CharacterPrize);
+        Assert.Equal(20000, new Character2().CharacterPrice);
         Assert.True(new Character3().IsSkillAllow(0));
         Assert.False(new Character3().IsSkillAllow(1));
         Assert.Equal(0, DataSaver.Money);

@@ -722,7 +722,7 @@ public class Menu : MonoBehaviour
     {
 		buttonPlay.SetActive(_characters[DataSaver.SelectedCharacter].IsAllow);
 
-		textButtonBuy.text = string.Empty + _characters[DataSaver.SelectedCharacter].CharacterPrize;
+		textButtonBuy.text = string.Empty + _characters[DataSaver.SelectedCharacter].CharacterPrice;
 		buttonBuy.SetActive(!_characters[DataSaver.SelectedCharacter].IsAllow);
 
         _InitSkillsInGame();
@@ -1292,7 +1292,7 @@ public class Menu : MonoBehaviour
 
 		buttonBuySkill.interactable = !_characters[DataSaver.SelectedCharacter].IsSkillAllow(skillNumber);
 
-		textButtonBuySkill.text = Localizer.Buy + " (" + _characters[DataSaver.SelectedCharacter].GetSkillPrize(skillNumber) + ")";
+		textButtonBuySkill.text = Localizer.Buy + " (" + _characters[DataSaver.SelectedCharacter].GetSkillPrice(skillNumber) + ")";
 
         _HideSomeUI();
         skillsCanvas.SetActive(true);
@@ -1358,9 +1358,9 @@ public class Menu : MonoBehaviour
 
     public void Action_BuySkill()
     {
-		int prize = _characters[DataSaver.SelectedCharacter].GetSkillPrize(_currentSkillNumber);
+		int price = _characters[DataSaver.SelectedCharacter].GetSkillPrice(_currentSkillNumber);
 
-		if (DataSaver.Money < prize)
+		if (DataSaver.Money < price)
         {
 			skillNoMoneyCanvas.SetActive(true);
 		} 
@@ -1368,7 +1368,7 @@ public class Menu : MonoBehaviour
         {
 			_characters[DataSaver.SelectedCharacter].SetIsSkillAllow(_currentSkillNumber, true);
 			
-            DataSaver.Money -= (prize);
+            DataSaver.Money -= (price);
 			textMoney.text = DataSaver.Money + string.Empty;
 			
             buttonBuySkill.interactable = !_characters[DataSaver.SelectedCharacter].IsSkillAllow(_currentSkillNumber);
@@ -1382,9 +1382,9 @@ public class Menu : MonoBehaviour
 	
     public void Action_BuyCharacter()
     {
-		int prize = _characters[DataSaver.SelectedCharacter].CharacterPrize;
+		int price = _characters[DataSaver.SelectedCharacter].CharacterPrice;
 		
-        if (DataSaver.Money < prize)
+        if (DataSaver.Money < price)
         {
 			skillNoMoneyCanvas.SetActive(true);
 		} 
@@ -1392,7 +1392,7 @@ public class Menu : MonoBehaviour
         {
 			_characters[DataSaver.SelectedCharacter].SetIsAllow(true);
 			
-            DataSaver.Money -= prize;
+            DataSaver.Money -= price;
 			textMoney.text = DataSaver.Money + string.Empty;
 
             _RenderBuyButton();

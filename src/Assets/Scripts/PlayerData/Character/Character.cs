@@ -30,10 +30,10 @@ public abstract class Character
   protected string _skill3Name;
   protected string _skill3Description;
 
-  protected int _characterPrize;
-  protected int _skillPrize1;
-  protected int _skillPrize2;
-  protected int _skillPrize3;
+  protected int _characterPrice;
+  protected int _skillPrice1;
+  protected int _skillPrice2;
+  protected int _skillPrice3;
 
   public bool IsAllow
   {
@@ -65,10 +65,10 @@ public abstract class Character
     { return _chakraSpeed; }
   }
 
-  public int CharacterPrize
+  public int CharacterPrice
   {
     get
-    { return _characterPrize; }
+    { return _characterPrice; }
   }
 
   /// <summary>
@@ -138,18 +138,18 @@ public abstract class Character
     return string.Empty;
   }
 
-  public int GetSkillPrize(int skillNumber)
+  public int GetSkillPrice(int skillNumber)
   {
     switch (skillNumber)
     {
       case 0:
-        return _skillPrize1;
+        return _skillPrice1;
 
       case 1:
-        return _skillPrize2;
+        return _skillPrice2;
 
       case 2:
-        return _skillPrize3;
+        return _skillPrice3;
     }
 
     return 0;

@@ -30,10 +30,10 @@ public class Character1 : Character
     _skill3Name = Localizer.Character1Skill3Name;
     _skill3Description = Localizer.Character1Skill3Description;
 
-    _characterPrize = 0;
-    _skillPrize1 = 10000;
-    _skillPrize2 = 250000;
-    _skillPrize3 = 500000;
+    _characterPrice = 0;
+    _skillPrice1 = 10000;
+    _skillPrice2 = 250000;
+    _skillPrice3 = 500000;
 
     // Change in Localizer too
     skill1NeedChakra = 100;

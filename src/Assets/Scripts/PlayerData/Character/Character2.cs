@@ -30,10 +30,10 @@ public class Character2 : Character
     _skill3Name = Localizer.Character2Skill3Name;
     _skill3Description = Localizer.Character2Skill3Description;
 
-    _characterPrize = 20000;
-    _skillPrize1 = 30000;
-    _skillPrize2 = 90000;
-    _skillPrize3 = 300000;
+    _characterPrice = 20000;
+    _skillPrice1 = 30000;
+    _skillPrice2 = 90000;
+    _skillPrice3 = 300000;
 
     // Change in Localizer too
     skill1NeedChakra = 150;

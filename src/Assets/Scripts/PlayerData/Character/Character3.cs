@@ -30,10 +30,10 @@ public class Character3 : Character
     _skill3Name = Localizer.Character3Skill3Name;
     _skill3Description = Localizer.Character3Skill3Description;
 
-    _characterPrize = 50000;
-    _skillPrize1 = 30000;
-    _skillPrize2 = 100000;
-    _skillPrize3 = 200000;
+    _characterPrice = 50000;
+    _skillPrice1 = 30000;
+    _skillPrice2 = 100000;
+    _skillPrice3 = 200000;
 
     // Change in Localizer too
     skill1NeedChakra = 180;

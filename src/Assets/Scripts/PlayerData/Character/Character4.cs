@@ -30,10 +30,10 @@ public class Character4 : Character
     _skill3Name = Localizer.Character4Skill3Name;
     _skill3Description = Localizer.Character4Skill3Description;
 
-    _characterPrize = 250000;
-    _skillPrize1 = 200000;
-    _skillPrize2 = 100000;
-    _skillPrize3 = 500000;
+    _characterPrice = 250000;
+    _skillPrice1 = 200000;
+    _skillPrice2 = 100000;
+    _skillPrice3 = 500000;
 
     // Change in Localizer too
     skill1NeedChakra = 200;
