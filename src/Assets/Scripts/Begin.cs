@@ -17,7 +17,7 @@ public class Begin : MonoBehaviour {
 			beginCanvas.SetActive(false);
 			enabled = false;
 			menu.enabled = true;
-			menu.MyAwake2 ();
+			menu.MyRestartAwake ();
 			menu.Action_Play();
 		}
 		else {

@@ -229,7 +229,7 @@ public class Menu : MonoBehaviour
         InvokeRepeating("_TimeOutSkill", 1f, 0.1f);
     }
 
-    public void MyAwake2()
+    public void MyRestartAwake()
     {
         _wasHere = true;
 
