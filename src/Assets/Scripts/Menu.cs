@@ -774,75 +774,75 @@ public class Menu : MonoBehaviour
 		characterIcon.sprite = characterIcons[DataSaver.SelectedCharacter];
 
 		// полоска атаки (скорости)
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.732f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.ONE)
         {
 			imageAttackSlider.fillAmount = (1f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.694f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.TWO)
         {
 			imageAttackSlider.fillAmount = (2f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.656f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.THREE)
         {
 			imageAttackSlider.fillAmount = (3f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.618f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.FOUR)
         {
 			imageAttackSlider.fillAmount = (4f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.58f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.FIVE)
         {
 			imageAttackSlider.fillAmount = (5f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.542f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.SIX)
         {
 			imageAttackSlider.fillAmount = (6f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.504f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.SEVEN)
         {
 			imageAttackSlider.fillAmount = (7f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.466f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.EIGHT)
         {
 			imageAttackSlider.fillAmount = (8f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.428f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.NINE)
         {
 			imageAttackSlider.fillAmount = (9f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.39f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.TEN)
         {
 			imageAttackSlider.fillAmount = (10f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.352f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.ELEVEN)
         {
 			imageAttackSlider.fillAmount = (11f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.314f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.TWELVE)
         {
 			imageAttackSlider.fillAmount = (12f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.276f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.THIRTEEN)
         {
 			imageAttackSlider.fillAmount = (13f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.238f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.FOURTEEN)
         {
 			imageAttackSlider.fillAmount = (14f/15f);
 		}
-		if (_characters[DataSaver.SelectedCharacter].TimeShot == 0.2f)
+		if (_characters[DataSaver.SelectedCharacter].TimeShot == ShotTime.FIFTEEN)
         {
 			imageAttackSlider.fillAmount = 1f;
 		}
 
 		// полоска hp
-		imageHPSlider.fillAmount = _characters[DataSaver.SelectedCharacter].HP / 200f;
+		imageHPSlider.fillAmount = _characters[DataSaver.SelectedCharacter].HP / Character.MAX_HP;
 
 		// полоска запаса чакры
-		imageChakraSlider.fillAmount = _characters[DataSaver.SelectedCharacter].ChakraVolume / 1000f;
+		imageChakraSlider.fillAmount = _characters[DataSaver.SelectedCharacter].ChakraVolume / Character.MAX_CHAKRA_VOLUME;
 
 		// полоска скорости восстановления чакры
-		imageChakraRestSlider.fillAmount = _characters[DataSaver.SelectedCharacter].ChakraSpeed / 10f;
+		imageChakraRestSlider.fillAmount = _characters[DataSaver.SelectedCharacter].ChakraSpeed / (float)Character.MAX_CHAKRA_SPEED;
 
 		for (int i = 0; i < imagesSkills.Length; i++)
         {

@@ -102,22 +102,22 @@ public class DataSaver : DataSaverHelper
 	public static float NarutoTimeShot
     {
         set { _UpdateValue("_narutoTimeShot", out _narutoTimeShot, value); }
-        get { _narutoTimeShot = _LoadValue("_narutoTimeShot", _narutoTimeShot, 0.732f); return _narutoTimeShot.Value; }
+        get { _narutoTimeShot = _LoadValue("_narutoTimeShot", _narutoTimeShot, Character1.defaultTimeShot); return _narutoTimeShot.Value; }
     }
 	public static float NarutoHP
     {
         set { _UpdateValue("_narutoHP", out _narutoHP, value); }
-        get { _narutoHP = _LoadValue("_narutoHP", _narutoHP, 30f); return _narutoHP.Value; }
+        get { _narutoHP = _LoadValue("_narutoHP", _narutoHP, Character1.defaultHP); return _narutoHP.Value; }
     }
 	public static float NarutoChakraVolume
     {
         set { _UpdateValue("_narutoChakraVolume", out _narutoChakraVolume, value); }
-        get { _narutoChakraVolume = _LoadValue("_narutoChakraVolume", _narutoChakraVolume, 200f); return _narutoChakraVolume.Value; }
+        get { _narutoChakraVolume = _LoadValue("_narutoChakraVolume", _narutoChakraVolume, Character1.defaultChakraVolume); return _narutoChakraVolume.Value; }
     }
 	public static int NarutoChakraSpeed
     {
         set { _UpdateValue("_narutoChakraSpeed", out _narutoChakraSpeed, value); }
-        get { _narutoChakraSpeed = _LoadValue("_narutoChakraSpeed", _narutoChakraSpeed, 1); return _narutoChakraSpeed.Value; }
+        get { _narutoChakraSpeed = _LoadValue("_narutoChakraSpeed", _narutoChakraSpeed, Character1.defaultChakraSpeed); return _narutoChakraSpeed.Value; }
     }
 	public static bool IsAllowNarutoSkill1
     {
@@ -142,22 +142,22 @@ public class DataSaver : DataSaverHelper
 	public static float SakuraTimeShot
     {
         set { _UpdateValue("_sakuraTimeShot", out _sakuraTimeShot, value); }
-        get { _sakuraTimeShot = _LoadValue("_sakuraTimeShot", _sakuraTimeShot, 0.694f); return _sakuraTimeShot.Value; }
+        get { _sakuraTimeShot = _LoadValue("_sakuraTimeShot", _sakuraTimeShot, Character2.defaultTimeShot); return _sakuraTimeShot.Value; }
     }
 	public static float SakuraHP
     {
         set { _UpdateValue("_sakuraHP", out _sakuraHP, value); }
-        get { _sakuraHP = _LoadValue("_sakuraHP", _sakuraHP, 40f); return _sakuraHP.Value; }
+        get { _sakuraHP = _LoadValue("_sakuraHP", _sakuraHP, Character2.defaultHP); return _sakuraHP.Value; }
     }
 	public static float SakuraChakraVolume
     {
         set { _UpdateValue("_sakuraChakraVolume", out _sakuraChakraVolume, value); }
-        get { _sakuraChakraVolume = _LoadValue("_sakuraChakraVolume", _sakuraChakraVolume, 200f); return _sakuraChakraVolume.Value; }
+        get { _sakuraChakraVolume = _LoadValue("_sakuraChakraVolume", _sakuraChakraVolume, Character2.defaultChakraVolume); return _sakuraChakraVolume.Value; }
     }
 	public static int SakuraChakraSpeed
     {
         set { _UpdateValue("_sakuraChakraSpeed", out _sakuraChakraSpeed, value); }
-        get { _sakuraChakraSpeed = _LoadValue("_sakuraChakraSpeed", _sakuraChakraSpeed, 2); return _sakuraChakraSpeed.Value; }
+        get { _sakuraChakraSpeed = _LoadValue("_sakuraChakraSpeed", _sakuraChakraSpeed, Character2.defaultChakraSpeed); return _sakuraChakraSpeed.Value; }
     }
 	public static bool IsAllowSakuraSkill1 
     {
@@ -182,22 +182,22 @@ public class DataSaver : DataSaverHelper
 	public static float SasukeTimeShot
     {
         set { _UpdateValue("_sasukeTimeShot", out _sasukeTimeShot, value); }
-        get { _sasukeTimeShot = _LoadValue("_sasukeTimeShot", _sasukeTimeShot, 0.656f); return _sasukeTimeShot.Value; }
+        get { _sasukeTimeShot = _LoadValue("_sasukeTimeShot", _sasukeTimeShot, Character3.defaultTimeShot); return _sasukeTimeShot.Value; }
     }
 	public static float SasukeHP
     {
         set { _UpdateValue("_sasukeHP", out _sasukeHP, value); }
-        get { _sasukeHP = _LoadValue("_sasukeHP", _sasukeHP, 40f); return _sasukeHP.Value; }
+        get { _sasukeHP = _LoadValue("_sasukeHP", _sasukeHP, Character3.defaultHP); return _sasukeHP.Value; }
     }
 	public static float SasukeChakraVolume
     {
         set { _UpdateValue("_sasukeChakraVolume", out _sasukeChakraVolume, value); }
-        get { _sasukeChakraVolume = _LoadValue("_sasukeChakraVolume", _sasukeChakraVolume, 250f); return _sasukeChakraVolume.Value; }
+        get { _sasukeChakraVolume = _LoadValue("_sasukeChakraVolume", _sasukeChakraVolume, Character3.defaultChakraVolume); return _sasukeChakraVolume.Value; }
     }
 	public static int SasukeChakraSpeed
     {
         set { _UpdateValue("_sasukeChakraSpeed", out _sasukeChakraSpeed, value); }
-        get { _sasukeChakraSpeed = _LoadValue("_sasukeChakraSpeed", _sasukeChakraSpeed, 2); return _sasukeChakraSpeed.Value; }
+        get { _sasukeChakraSpeed = _LoadValue("_sasukeChakraSpeed", _sasukeChakraSpeed, Character3.defaultChakraSpeed); return _sasukeChakraSpeed.Value; }
     }
 	public static bool IsAllowSasukeSkill1 
     {
@@ -222,22 +222,22 @@ public class DataSaver : DataSaverHelper
 	public static float KakashiTimeShot
     {
         set { _UpdateValue("_kakashiTimeShot", out _kakashiTimeShot, value); }
-        get { _kakashiTimeShot = _LoadValue("_kakashiTimeShot", _kakashiTimeShot, 0.390f); return _kakashiTimeShot.Value; }
+        get { _kakashiTimeShot = _LoadValue("_kakashiTimeShot", _kakashiTimeShot, Character4.defaultTimeShot); return _kakashiTimeShot.Value; }
     }
 	public static float KakashiHP
     {
         set { _UpdateValue("_kakashiHP", out _kakashiHP, value); }
-        get { _kakashiHP = _LoadValue("_kakashiHP", _kakashiHP, 150f); return _kakashiHP.Value; }
+        get { _kakashiHP = _LoadValue("_kakashiHP", _kakashiHP, Character4.defaultHP); return _kakashiHP.Value; }
     }
 	public static float KakashiChakraVolume
     {
         set { _UpdateValue("_kakashiChakraVolume", out _kakashiChakraVolume, value); }
-        get { _kakashiChakraVolume = _LoadValue("_kakashiChakraVolume", _kakashiChakraVolume, 700f); return _kakashiChakraVolume.Value; }
+        get { _kakashiChakraVolume = _LoadValue("_kakashiChakraVolume", _kakashiChakraVolume, Character4.defaultChakraVolume); return _kakashiChakraVolume.Value; }
     }
 	public static int KakashiChakraSpeed
     {
         set { _UpdateValue("_kakashiChakraSpeed", out _kakashiChakraSpeed, value); }
-        get { _kakashiChakraSpeed = _LoadValue("_kakashiChakraSpeed", _kakashiChakraSpeed, 6); return _kakashiChakraSpeed.Value; }
+        get { _kakashiChakraSpeed = _LoadValue("_kakashiChakraSpeed", _kakashiChakraSpeed, Character4.defaultChakraSpeed); return _kakashiChakraSpeed.Value; }
     }
 	public static bool IsAllowKakashiSkill1 
     {

@@ -1,6 +1,6 @@
 public class Character4 : Character
 {
-  public const float defaultTimeShot = 0.39f;
+  public const float defaultTimeShot = ShotTime.TEN;
   public const float defaultHP = 150f;
   public const float defaultChakraVolume = 700f;
   public const int defaultChakraSpeed = 6;
