@@ -1368,7 +1368,7 @@ public class Menu : MonoBehaviour
         {
 			_characters[DataSaver.SelectedCharacter].SetIsSkillAllow(_currentSkillNumber, true);
 			
-            DataSaver.Money -= (price);
+            DataSaver.Money -= price;
 			textMoney.text = DataSaver.Money + string.Empty;
 			
             buttonBuySkill.interactable = !_characters[DataSaver.SelectedCharacter].IsSkillAllow(_currentSkillNumber);
@@ -1424,7 +1424,7 @@ public class Menu : MonoBehaviour
 		} 
         else
         {
-			DataSaver.Money -= (priceImprove);
+			DataSaver.Money -= priceImprove;
 			textMoney.text = DataSaver.Money + string.Empty;
 
 			_ChangeName();

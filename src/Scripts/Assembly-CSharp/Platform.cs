@@ -20,6 +20,6 @@ public class Platform : MonoBehaviour {
 
 	public void Shifting(float platformsWidth)
 	{
-		this.gameObject.transform.position = (Vector3) new Vector2(this.gameObject.transform.position.x + platformsWidth - 12, this.gameObject.transform.position.y);
+		transform.position = new Vector2(transform.position.x + platformsWidth - 12, transform.position.y);
 	}
 }

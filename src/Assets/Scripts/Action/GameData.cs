@@ -70,7 +70,7 @@ public class GameData : MonoBehaviour
     {
         textMoney.text = string.Empty + money;
 
-        if(isLose == false)
+        if(!isLose)
         {
             if (_currentHP <= 0)
             {
@@ -102,7 +102,7 @@ public class GameData : MonoBehaviour
         textRecord.text = string.Empty + DataSaver.Record;
 
         // При первом проигрыше выполняем код
-        if (_isIncremented == false)
+        if (!_isIncremented)
         {
             _isIncremented = true; 
 

@@ -30,7 +30,7 @@ public class Suriken : MonoBehaviour {
 		transform.LookAt (target);
 		transform.Rotate (0f,-90f,0f);
 
-		if(_menu.isExecutionSkill3 == true && DataSaver.SelectedCharacter == 3){
+		if(_menu.isExecutionSkill3 && DataSaver.SelectedCharacter == 3){
 			sparksDie.SetActive(true);
 			Invoke("_Off", 0.4f);
 		}
@@ -56,25 +56,18 @@ public class Suriken : MonoBehaviour {
 	}
 
 	void Update () {
-		if (_isCatchedSkills == true) {
+		if (_isCatchedSkills) {
 			return;
 		}
 
-		_isDenyAll = (
-						(_menu.isExecutionSkill1 == true) ? true : 
-						(_menu.isExecutionSkill2 == true) ? true :
-						( _cc.isStartNarutoSkill2 == true) ? true :
-						( _cc.isStartNarutoSkill3 == true) ? true :
-						( _cc.isStartKakashiSkill2 == true) ? true :
-						( _menu.isExecutionSkill3 == true) ? true : false
-		);
+		_isDenyAll = _menu.isExecutionSkill1 || _menu.isExecutionSkill2 || _cc.isStartNarutoSkill2 || _cc.isStartNarutoSkill3 || _cc.isStartKakashiSkill2 || _menu.isExecutionSkill3;
 
-		if (_isDenyAll == true) {
+		if (_isDenyAll) {
 			
 			_isCatchedSkills = true;
 			
 			//naruto---------------------------
-			if (_menu.isExecutionSkill1 == true) {
+			if (_menu.isExecutionSkill1) {
 				switch (DataSaver.SelectedCharacter) {
 				case 0:
 					_NarutoSkill1 ();
@@ -88,9 +81,9 @@ public class Suriken : MonoBehaviour {
 				}
 			}
 
-			if (_menu.isExecutionSkill2 == true) {
+			if (_menu.isExecutionSkill2) {
 			}
-			if (_menu.isExecutionSkill3 == true) {
+			if (_menu.isExecutionSkill3) {
 			
 			}
 		}
@@ -115,7 +108,7 @@ public class Suriken : MonoBehaviour {
 	}
 
 	void OnCollisionEnter2D(Collision2D coll){
-		if (_isDenyAll == true) {			
+		if (_isDenyAll) {			
 			Destroy (gameObject);
 		} else {
 			Enemy6.soundGoal.Play ();

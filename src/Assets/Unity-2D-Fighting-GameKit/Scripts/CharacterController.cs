@@ -171,7 +171,7 @@ public class CharacterController : MonoBehaviour
 
     private void FixedUpdate()
     {
-        isGrounded = Physics2D.OverlapCircle((Vector2)groundChecker.position, _groundRadius, groundLayer);
+        isGrounded = Physics2D.OverlapCircle(groundChecker.position, _groundRadius, groundLayer);
         _Jump();
     }
 
