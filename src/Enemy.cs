@@ -131,19 +131,19 @@ public class Enemy : MonoBehaviour {
 
 					break;
 
-				// Sasuke skill 1
+				// Sakura skill 1
 				case 1:
 									
 					break;
 
-				// Kakashi skill 1
+				// Sasuke skill 1
 
 				case 2:
 
 
 					break;
 
-				// Sakura skill 1
+				// Kakashi skill 1
 
 				case 3:
 
@@ -197,7 +197,7 @@ public class Enemy : MonoBehaviour {
 
 	protected void _MinusLive() {
 
-		// Checking is kakashi skill3 execution now?
+		// Checking is sasuke skill3 execution now?
 		if (_menu.isExecutionSkill3 && DataSaver.SelectedCharacter == 2) {
 			return;
 		}

@@ -79,19 +79,19 @@ public class Suriken2 : MonoBehaviour {
 
 					break;
 
-				// Sasuke skill 1
+				// Sakura skill 1
 				case 1:
 
 					break;
 
-				// Kakashi skill 1
+				// Sasuke skill 1
 
 				case 2:
 
 
 					break;
 
-				// Sakura skill 1
+				// Kakashi skill 1
 
 				case 3:
 

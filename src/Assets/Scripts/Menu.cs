@@ -322,7 +322,7 @@ public class Menu : MonoBehaviour
     }
 	
     /// <summary>
-    /// Waitings the skills init its recharge sprites.
+    /// Counts down the skills' recharge and shows it on their buttons.
     /// </summary>
     private void _WaitingSkills()
     {
@@ -448,7 +448,7 @@ public class Menu : MonoBehaviour
 	}
 
     /// <summary>
-    /// Times the out skill1.
+    /// Ends the execution of skill1.
     /// </summary>
 	private void _ResetExecutionSkill1()
     {
@@ -481,7 +481,7 @@ public class Menu : MonoBehaviour
 	}
 
     /// <summary>
-    /// Times the out skill2.
+    /// Ends the execution of skill2.
     /// </summary>
 	private void _ResetExecutionSkill2()
     {
@@ -514,7 +514,7 @@ public class Menu : MonoBehaviour
 	}
 
     /// <summary>
-    /// Times the out skill3.
+    /// Ends the execution of skill3.
     /// </summary>
 	private void _ResetExecutionSkill3()
     {
@@ -871,7 +871,7 @@ public class Menu : MonoBehaviour
     }
 	
     /// <summary>
-    /// Switchs the off menu animations.
+    /// Switches off the menu animations.
     /// </summary>
     private void _SwitchOffMenuAnimations()
     {
