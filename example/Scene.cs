@@ -1,5 +1,5 @@
-// The scene "Game": the objects that Game.unity would hold, linked as the scripts expect
-// (shared/SCENE.md). Fields left unset get blank placeholders named after them.
+// The scene "Game": the objects that Game.unity would hold, linked as the scripts expect.
+// Fields left unset get blank placeholders named after them.
 using System;
 using System.Linq;
 using System.Reflection;

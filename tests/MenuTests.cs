@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 1-9, 17-19 of shared/JOBS.md: the title, the menu and its shop, the start of a run.
+// The title, the menu and its shop, the start of a run.
 public class MenuTests : GameTest
 {
     [Fact]

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 10, 11 and 16 of shared/JOBS.md: the run, jump/salto/shot, death and the lose screen.
+// The run, jump/salto/shot, death and the lose screen.
 public class RunTests : GameTest
 {
     [Fact]

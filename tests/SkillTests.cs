@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 12-15 of shared/JOBS.md: each character's three skills, in a run with full chakra.
+// Each character's three skills, in a run with full chakra.
 public class SkillTests : GameTest
 {
     // A fresh run of that character owning all skills; enemies come into view, then the skill.
