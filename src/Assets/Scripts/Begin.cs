@@ -39,8 +39,8 @@ public class Begin : MonoBehaviour {
 			spriteCanvas.color = new Color(spriteCanvas.color.r, spriteCanvas.color.g,spriteCanvas.color.b, spriteCanvas.color.a + Time.deltaTime/2f);
 		}
 		else {
-			foreach (GameObject gameObject_ in uiComponents) {
-				gameObject_.SetActive(true);
+			foreach (GameObject uiComponent in uiComponents) {
+				uiComponent.SetActive(true);
 			}
 			_isShowInterface = false;
 		}
