@@ -199,13 +199,21 @@ public class MenuTests : GameTest
         Assert.Equal("нармаки", Shown("textName"));
         Fresh.ForgetCache();
         Assert.Equal(4, DataSaver.Language);
+        var characters = Script<Menu>()._characters;
+        Assert.Contains("textSkillDescription: хаташи создает электрический разряд. Требуется чакры: " + characters[3].skill1NeedChakra,
+            Do("Menu.Action_SelectLeft", "Menu.Action_ShowSkill 0"));
+        Do("Menu.Action_CloseShowSkills", "Menu.Action_SelectRight", "wait 1");
 
         var seen = Do("LocalizerMonoBehavior.Action_ChangeLanguage");
         Assert.Contains("textYes: はい", seen);
         Assert.Contains("textSelectLanguage: 日本語", seen);
         Assert.Contains("textName: narmaki", seen);
         Assert.Equal(5, DataSaver.Language);
+        Assert.Contains("textSkillDescription: サハは放電を作る。チャクラ：" + characters[2].skill2NeedChakra,
+            Do("Menu.Action_SelectLeft", "Menu.Action_SelectLeft", "Menu.Action_ShowSkill 1"));
+        Do("Menu.Action_CloseShowSkills");
         Assert.Contains("textYes: yes", Do("LocalizerMonoBehavior.Action_ChangeLanguage"));
+        Assert.Contains("textQuit_Question: sair?", Do("LocalizerMonoBehavior.Action_ChangeLanguage"));
     }
 
     [Fact]

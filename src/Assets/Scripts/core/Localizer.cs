@@ -855,16 +855,16 @@ public class Localizer {
 								/*
 		quit
 		EN 	quit?
-		PT 	deixar de fumar?
+		PT 	sair?
 		IN 	berhenti?
-		VN 	bỏ thuốc lá?
+		VN 	thoát?
 		RU 	выйти?
 		JP 	出る？
 		*/
 								quit_Question [0] = "quit?";
-								quit_Question [1] = "deixar de fumar?";
+								quit_Question [1] = "sair?";
 								quit_Question [2] = "berhenti?";
-								quit_Question [3] = "bỏ thuốc lá?";
+								quit_Question [3] = "thoát?";
 								quit_Question [4] = "выйти?";
 								quit_Question [5] = "出る？";
 
@@ -1282,14 +1282,14 @@ public class Localizer {
 		IN 	saha menciptakan mengalirkan listrik. Butuh chakra: 350
 		VN 	saha tạo ra sự phóng điện. Cần chakra: 350
 		RU 	саха создает электрический разряд. Требуется чакры: 350
-		JP 	サハは放電を作る。チャクラ：650
+		JP 	サハは放電を作る。チャクラ：350
 		*/
 								character3Skill2Description [0] = "saha creates an electric discharge. Need chakra: 350";
 								character3Skill2Description [1] = "saha cria uma descarga elétrica. Precisa de chakra: 350";
 								character3Skill2Description [2] = "saha menciptakan mengalirkan listrik. Butuh chakra: 350";
 								character3Skill2Description [3] = "saha tạo ra sự phóng điện. Cần chakra: 350";
 								character3Skill2Description [4] = "саха создает электрический разряд. Требуется чакры: 350";
-								character3Skill2Description [5] = "サハは放電を作る。チャクラ：650";
+								character3Skill2Description [5] = "サハは放電を作る。チャクラ：350";
 
 								/*
 		character3Skill3Name
@@ -1346,14 +1346,14 @@ public class Localizer {
 		PT 	hatashi cria uma descarga elétrica. Precisa de chakra: 200
 		IN 	hatashi menciptakan mengalirkan listrik. Butuh chakra: 200
 		VN 	hatashi tạo ra sự phóng điện. Cần chakra: 200
-		RU 	хаташи создает электрический разряд. Требуется чакры: 350
+		RU 	хаташи создает электрический разряд. Требуется чакры: 200
 		JP 	ハタシは放電を作る。チャクラ：200
 		*/
 								character4Skill1Description [0] = "hatashi creates an electric discharge. Need chakra: 200";
 								character4Skill1Description [1] = "hatashi cria uma descarga elétrica. Precisa de chakra: 200";
 								character4Skill1Description [2] = "hatashi menciptakan mengalirkan listrik. Butuh chakra: 200";
 								character4Skill1Description [3] = "hatashi tạo ra sự phóng điện. Cần chakra: 200";
-								character4Skill1Description [4] = "хаташи создает электрический разряд. Требуется чакры: 350";
+								character4Skill1Description [4] = "хаташи создает электрический разряд. Требуется чакры: 200";
 								character4Skill1Description [5] = "ハタシは放電を作る。チャクラ：200";
 
 								/*
