@@ -206,6 +206,8 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
+
+        public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

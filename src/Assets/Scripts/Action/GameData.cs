@@ -72,7 +72,7 @@ public class GameData : MonoBehaviour
 
         if(!isLose)
         {
-            if (_currentHP <= 0)
+            if (_currentHP <= 0 && !IsInvoking("_Lose"))
             {
                 cc[DataSaver.SelectedCharacter].API_Killed();               
                 worldShifter.SetActive(false);
