@@ -192,6 +192,7 @@ public class SkillTests : GameTest
     [Fact]
     public void ASkillCoolsDownForTwentySeconds()
     {
+        UnityEngine.Random.InitState(1); // a run in which no boss comes before the cool-down ends
         StartRun(0, 200, 1000);
         Assert.Contains("blockSkill1 off", Play(21.5f));
         Assert.Contains("blockSkill1 on", Do("Menu.Action_Skill1", "wait 0.2"));

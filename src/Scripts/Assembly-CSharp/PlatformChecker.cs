@@ -79,7 +79,7 @@ public class PlatformChecker : MonoBehaviour {
 		}
 		else
 		{
-			num = 21;
+			num = 23;
 		}
 		num = Random.Range(0, num);
 
