@@ -105,6 +105,15 @@ public class RunTests : GameTest
 
         Do("UserInterface.Action_JumpDown", "UserInterface.Action_JumpUp", "wait 0.05");
         Assert.False(animator.GetBool("IsSalto"));
+
+        // Too high for a salto: refused, and one is still left for the way down.
+        Do("wait 2", "UserInterface.Action_JumpDown");
+        WaitFor(() => character.transform.position.y >= 6.5f, 1);
+        Do("UserInterface.Action_JumpUp", "UserInterface.Action_JumpDown", "UserInterface.Action_JumpUp");
+        Assert.False(animator.GetBool("IsSalto"));
+        WaitFor(() => character.transform.position.y < 6f, 2);
+        Do("UserInterface.Action_JumpDown");
+        Assert.True(animator.GetBool("IsSalto"));
     }
 
     [Fact]

@@ -369,6 +369,7 @@ public class CharacterController : MonoBehaviour
         if (isGrounded || gameObject.transform.position.y >= 6.5f)
             return;
 
+        _isAllowJumpSalto = false;
         _rigidbody2d.velocity = new Vector2(0, 0);
         _rigidbody2d.AddForce(new Vector2(0, 470.58f));
         _ResetAnimationFlags();
@@ -819,7 +820,6 @@ public class CharacterController : MonoBehaviour
         if (_isKilled || !_isAllowJumpSalto || (isStartNarutoSkill2 || isStartNarutoSkill3 || isStartSakuraSkill2 || isStartSasukeSkill1 || isStartSasukeSkill2 || isStartSasukeSkill3 || isStartKakashiSkill1 || isStartKakashiSkill2))
             return;
 
-        _isAllowJumpSalto = false;
         _JumpSalto();
     }
 
