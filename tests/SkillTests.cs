@@ -127,6 +127,11 @@ public class SkillTests : GameTest
     public void KakashisChidoriBlackHoleAndStorm()
     {
         Assert.Contains("kakashiSkill1Clone on", Kills(UseSkill(3, 1)));
+        var animator = Object("Character Kakashi").GetComponent<Animator>();
+        WaitFor(() => !Script<Menu>().isExecutionSkill1, 30);
+        Play(0.1f);
+        Assert.False(animator.GetBool("IsKakashiRunSkill1"));
+        Assert.True(animator.GetBool("IsRun"));
 
         UseSkill(3, 2);
         var seen = Play(1.1f);

@@ -1221,6 +1221,7 @@ public class CharacterController : MonoBehaviour
     public void API_StopKakashiSkill1()
     {
         chidori.Stop();
+        _ResetAnimationFlags();
         isKakashiSkill1Execution = false;
         _isRun = true;
     }
